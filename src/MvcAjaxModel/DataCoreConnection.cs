@@ -1,4 +1,4 @@
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.ComponentModel;
 
 namespace MvcAjaxModel
@@ -22,7 +22,7 @@ namespace MvcAjaxModel
         {
         }
 
-        public DataCoreConnection(System.Data.EntityClient.EntityConnection connection)
+        public DataCoreConnection(System.Data.Entity.Core.EntityClient.EntityConnection connection)
             : base(connection, "DataCoreConnection")
         {
         }

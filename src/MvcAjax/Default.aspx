@@ -1,0 +1,1 @@
+<%@ Page Inherits="MvcAjax3P._Default" %>

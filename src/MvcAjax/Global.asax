@@ -1,0 +1,1 @@
+<%@ Application Inherits="MvcAjax3P.GlobalApplication" %>
