@@ -11,7 +11,7 @@ psql_admin() { su postgres -c "psql -tAc \"$1\""; }
 [ "$(psql_admin "SELECT 1 FROM pg_roles WHERE rolname = 'mvcajax'")" = 1 ] || psql_admin "CREATE ROLE mvcajax LOGIN PASSWORD 'mvcajax'"
 [ "$(psql_admin "SELECT 1 FROM pg_database WHERE datname = 'mvcajax'")" = 1 ] || psql_admin "CREATE DATABASE mvcajax OWNER mvcajax"
 PGPASSWORD=mvcajax psql -h 127.0.0.1 -U mvcajax -d mvcajax -q -v ON_ERROR_STOP=1 -f src/MvcAjaxModel/Data.sql
-trap 'kill $(jobs -p) 2> /dev/null' EXIT
+trap 'kill $(jobs -p) 2> /dev/null; wait' EXIT
 trap exit TERM INT
 fastcgi-mono-server4 /applications=/:src/MvcAjax /socket=tcp:127.0.0.1:9000 &
 nginx -c "$PWD/nginx.conf" -p "$PWD/" &
