@@ -18,7 +18,7 @@ public class NpgsqlServices : DbProviderServices
 
     protected override DbProviderManifest GetDbProviderManifest(string manifestToken)
     {
-        return SqlProviderServices.Instance.GetProviderManifest("2008");
+        return SqlProviderServices.Instance.GetProviderManifest(manifestToken);
     }
 
     protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest providerManifest, DbCommandTree commandTree)
