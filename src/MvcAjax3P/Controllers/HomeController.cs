@@ -30,8 +30,7 @@ namespace MvcAjax3P.Controllers
 		{
 			// A null or unknown code is not rejected here; the query then finds no cities and the
 			// list comes back empty.
-			Models.Cities newCities = new Models.Cities(code);
-			return View("SelectCity", newCities);
+			return View("SelectCity", new Models.Cities(code));
 		}
 
 	}
