@@ -17,17 +17,13 @@ namespace Models
 
 		private static List<Country> GetAllCountries()
 		{
-			List<Country> countries = null;
-
 			// The list is materialised before the context is disposed, since the query cannot run
 			// after disposal.
 			using (DataCoreConnection db = new DataCoreConnection())
 			{
 				// Query all countries
-				countries = db.Country.Select(c => c).ToList();
-
+				return db.Country.ToList();
 			}
-			return countries;
 		}
 
 	}
@@ -52,14 +48,12 @@ namespace Models
 		/// </summary>
 		private List<City> GetCitiesForCountry(string CountryCode)
 		{
-			List<City> cities = null;
 			using (DataCoreConnection db = new DataCoreConnection())
 			{
 				// The filter on Country.Code is translated into the database query, so no Country
 				// objects need loading first.
-				cities = db.City.Select(c => c).Where(c => c.Country.Code == CountryCode).ToList();
+				return db.City.Where(c => c.Country.Code == CountryCode).ToList();
 			}
-			return cities;
 		}
 
 	}
